@@ -1,0 +1,46 @@
+using Groceries.Server.Database;
+using Groceries.Server.Database.Entities;
+using Groceries.Server.Exceptions;
+using Microsoft.EntityFrameworkCore;
+
+namespace Groceries.Server.Services;
+
+public class ProductsService : CrudService<Product>
+{
+    private GroceriesDbContext dc;
+    
+    public override async Task<List<Product>> GetAllAsync()
+    {
+        // Include loads each product's department in the same query, so callers get it without a
+        // second lookup.
+        var p = await dc.Products.Include(o => o.Department).ToListAsync();
+        return p;
+    }
+    
+    public override async Task<Product> CreateAsync(Product entity)
+    {
+        // The department check runs before the base save, so a missing department throws and
+        // nothing is written.
+        await EnsureDepartmentExistsAsync(entity.DepartmentId);
+        var result = await base.CreateAsync(entity);
+        return result;
+    }
+    
+    public override async Task<Product> UpdateAsync(Product entity)
+    {
+        await EnsureDepartmentExistsAsync(entity.DepartmentId);
+        var result = await base.UpdateAsync(entity);
+        return result;
+    }
+    
+    private async Task EnsureDepartmentExistsAsync(string? departmentId)
+    {
+        // A null or empty department id skips the lookup, so products without a department are
+        // still accepted; only a non-empty id that matches no department is refused.
+        if (!string.IsNullOrEmpty(departmentId) &&
+            !await dc.Departments.AnyAsync(o => o.Id == departmentId))
+        {
+            throw new InvalidDepartmentException($"Department '{departmentId}' does not exist.");
+        }
+    }
+}
