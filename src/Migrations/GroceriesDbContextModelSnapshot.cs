@@ -340,7 +340,7 @@ namespace Groceries.Server.Migrations
                             Active = false,
                             DepartmentId = "1E--hEK0qlp-6t7smS0N5",
                             IsDeleted = false,
-                            Name = "Biscotti Bea"
+                            Name = "Biscotti Eli"
                         },
                         new
                         {

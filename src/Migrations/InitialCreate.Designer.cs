@@ -285,7 +285,7 @@ namespace Groceries.Server.Migrations
                             Active = false,
                             DepartmentId = "1E--hEK0qlp-6t7smS0N5",
                             IsDeleted = false,
-                            Name = "Biscotti Leo"
+                            Name = "Biscotti Eli"
                         },
                         new
                         {

@@ -250,7 +250,7 @@ namespace Groceries.Server.Migrations
                     { "Wyh95lrQQ0tUdD4GBXg_o", false, null, null, "lWnCEvnjCukp3XHv4qL-o", false, "Lievito", null, null },
                     { "xiJJQAsw1ryUId9HplwsS", false, null, null, "lWnCEvnjCukp3XHv4qL-o", false, "Pane", null, null },
                     { "XO2W3aiPkNUqPwwu2ka6a", false, null, null, "6scQ9vsyBehd8nrIUW8xp", false, "Buste umido", null, null },
-                    { "Xsp_Cy0BxY817qqEM8TDk", false, null, null, "1E--hEK0qlp-6t7smS0N5", false, "Biscotti Leo", null, null },
+                    { "Xsp_Cy0BxY817qqEM8TDk", false, null, null, "1E--hEK0qlp-6t7smS0N5", false, "Biscotti Eli", null, null },
                     { "Y-Lp9HBZ8g_5Aa6IdDDVV", false, null, null, "lWnCEvnjCukp3XHv4qL-o", false, "Baguette", null, null },
                     { "y1hRBgjA4tP-0ErpXR-vm", false, null, null, "oo9wpa3ac0m9Xmv2ppwbZ", false, "Pizze", null, null },
                     { "yBKbGUHW1Un-ShmgAMh1t", false, null, null, "1E--hEK0qlp-6t7smS0N5", false, "The", null, null },

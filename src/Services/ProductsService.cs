@@ -8,6 +8,11 @@ namespace Groceries.Server.Services;
 public class ProductsService : CrudService<Product>
 {
     private GroceriesDbContext dc;
+
+    public ProductsService(GroceriesDbContext dc) : base(dc)
+    {
+        this.dc = dc;
+    }
     
     public override async Task<List<Product>> GetAllAsync()
     {
