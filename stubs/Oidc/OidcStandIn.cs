@@ -1,7 +1,8 @@
 // Stand-in for the OIDC sign-in provider, which is not rebuilt: a discovery document whose
 // issuer is its own base address, a JWKS with an RSA key made at start, and a token endpoint
 // that signs an access token for the username posted (sub and name; audience from client_id),
-// with no password check.
+// with no password check. Its userinfo endpoint answers the claims of a bearer token signed with
+// that key (sub and name), or 401.
 using System.Security.Claims;
 using System.Security.Cryptography;
 using Microsoft.IdentityModel.JsonWebTokens;
@@ -24,6 +25,7 @@ public static class OidcStandIn
             ["issuer"] = Issuer(request),
             ["jwks_uri"] = $"{Issuer(request)}/jwks",
             ["token_endpoint"] = $"{Issuer(request)}/token",
+            ["userinfo_endpoint"] = $"{Issuer(request)}/userinfo",
             ["grant_types_supported"] = new[] { "password" },
             ["id_token_signing_alg_values_supported"] = new[] { SecurityAlgorithms.RsaSha256 },
         }));
@@ -53,6 +55,17 @@ public static class OidcStandIn
                 SigningCredentials = new SigningCredentials(key, SecurityAlgorithms.RsaSha256),
             });
             return Results.Json(new { access_token = accessToken, token_type = "Bearer", expires_in = 3600 });
+        });
+
+        app.MapGet("/userinfo", async (HttpRequest request) =>
+        {
+            var validation = await tokenHandler.ValidateTokenAsync(request.Headers.Authorization.ToString().Replace("Bearer ", ""), new TokenValidationParameters
+            {
+                ValidIssuer = Issuer(request),
+                ValidateAudience = false,
+                IssuerSigningKey = key,
+            });
+            return validation.IsValid ? Results.Json(new { sub = validation.Claims["sub"], name = validation.Claims["name"] }) : Results.Unauthorized();
         });
 
         return app;

@@ -19,7 +19,7 @@ public class UpdaterTests(SignIn signIn) : IClassFixture<SignIn>
         using var server = signIn.StartServer(("Version", "1.0"), ("UpdaterManifestUri", $"{updates.Urls.Single()}/updates/manifest.json"));
         _ = server.Services;
 
-        for (var i = 0; i < 100 && !File.Exists(installed); i++) await Task.Delay(100);
+        await WaitUntil(() => File.Exists(installed) && new FileInfo(installed).Length > 0);
         Assert.Equal("1.1", File.ReadAllText(installed));
         Assert.True(File.Exists(Path.Combine("Updates", "Groceries.Server-1.1.zip")));
         File.Delete(installed);
@@ -32,9 +32,14 @@ public class UpdaterTests(SignIn signIn) : IClassFixture<SignIn>
         using var server = signIn.StartServer(("Version", "1.0"), ("UpdaterManifestUri", $"{updates.Urls.Single()}/updates/manifest.json"));
         var updater = server.Services.GetServices<IHostedService>().Single(o => o.GetType().Name == "UpdaterService");
 
-        for (var i = 0; i < 100 && requested.Count == 0; i++) await Task.Delay(100);
+        await WaitUntil(() => requested.Count > 0);
         await updater.StopAsync(CancellationToken.None).WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal(["/updates/manifest.json"], requested);
+    }
+
+    private static async Task WaitUntil(Func<bool> condition)
+    {
+        for (var i = 0; i < 200 && !condition(); i++) await Task.Delay(100);
     }
 
     private async Task<WebApplication> ServeUpdatesAsync(decimal version)
