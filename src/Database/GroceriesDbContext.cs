@@ -36,9 +36,8 @@ public class GroceriesDbContext : DbContext
 	{
 		var connectionString = _configuration.GetConnectionString("DataBase");
 		// Only the prefix is checked, case-insensitively, so "filename=..." passes too. A missing
-		// connection string makes connectionString null and StartsWith throws before this message
-		// can be raised.
-		if (!connectionString.StartsWith("Filename", StringComparison.InvariantCultureIgnoreCase)) throw new InvalidOperationException("Groceries' server only supports SQLite ('Filename=...' connection strings).");
+		// connection string fails the same check and raises the same message.
+		if (connectionString?.StartsWith("Filename", StringComparison.InvariantCultureIgnoreCase) != true) throw new InvalidOperationException("Groceries' server only supports SQLite ('Filename=...' connection strings).");
 		// CommonApplicationData is machine-wide rather than per user, so every account running the
 		// server shares one database file.
 		var root = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
@@ -293,9 +292,9 @@ public class GroceriesDbContext : DbContext
 			{
 				// Marking CreatedAt unmodified keeps the stored creation time even if a caller
 				// assigned a new value on an attached or updated entity; without it an Update call
-				// would overwrite the original timestamp. CreatedById is not protected the same
-				// way and is written if changed.
+				// would overwrite the original timestamp. CreatedById is kept the same way.
 				entry.Property(x => x.CreatedAt).IsModified = false;
+				entry.Property(x => x.CreatedById).IsModified = false;
 				entry.Entity.UpdatedAt = now;
 				entry.Entity.UpdatedById = _contextService?.CurrentIdentifier;
 			}

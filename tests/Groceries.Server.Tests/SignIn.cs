@@ -4,6 +4,7 @@ using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
 
 namespace Groceries.Server.Tests;
 
@@ -28,10 +29,14 @@ public sealed class SignIn : IAsyncLifetime
     public WebApplicationFactory<Program> StartServer(params (string Key, string Value)[] settings) =>
         new WebApplicationFactory<Program>().WithWebHostBuilder(builder =>
         {
-            builder.UseSetting("ConnectionStrings:DataBase", $"Filename={Path.GetTempFileName()}");
-            builder.UseSetting("Authentication:Oidc:Authority", Authority);
-            builder.UseSetting("UpdaterManifestUri", "");
-            foreach (var (key, value) in settings) builder.UseSetting(key, value);
+            var values = new Dictionary<string, string>
+            {
+                ["ConnectionStrings:DataBase"] = $"Filename={Path.GetTempFileName()}",
+                ["Authentication:Oidc:Authority"] = Authority,
+                ["UpdaterManifestUri"] = "",
+            };
+            foreach (var (key, value) in settings) values[key] = value;
+            builder.ConfigureAppConfiguration(configuration => configuration.AddInMemoryCollection(values));
         });
 
     public async Task<string> TokenFor(string username, string clientId = "groceries")
