@@ -16,7 +16,7 @@ public static class OidcStandIn
     {
         var app = WebApplication.CreateBuilder(args).Build();
         var rsa = RSA.Create(2048);
-        var key = new RsaSecurityKey(rsa) { KeyId = "stand-in" };
+        var key = new RsaSecurityKey(rsa) { KeyId = Guid.NewGuid().ToString("N") };
         var tokenHandler = new JsonWebTokenHandler();
         string Issuer(HttpRequest request) => $"{request.Scheme}://{request.Host}";
 
