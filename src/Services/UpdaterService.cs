@@ -1,8 +1,9 @@
+using System.Globalization;
 using Cloud.Dralenex.Shared.Web.Services;
 
 namespace Groceries.Server.Services;
 
-internal class UpdaterService(IConfiguration configuration) : SelfHostedUpdaterServiceBase(configuration["UpdaterManifestUri"], decimal.Parse(configuration["Version"]!), "./Updates", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")), "Groceries.Server"), IHostedService
+internal class UpdaterService(IConfiguration configuration) : SelfHostedUpdaterServiceBase(configuration["UpdaterManifestUri"], decimal.Parse(configuration["Version"]!, CultureInfo.InvariantCulture), "./Updates", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")), "Groceries.Server"), IHostedService
 {
     private CancellationTokenSource? _stoppingCts;
     private Task? _executingTask;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO.Compression;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -10,9 +11,12 @@ public class UpdaterTests(SignIn signIn) : IClassFixture<SignIn>
 {
     private readonly List<string> requested = [];
 
-    [Fact]
-    public async Task AHigherVersionIsDownloadedAndExtractedAboveTheAppFolder()
+    [Theory]
+    [InlineData("en-US")]
+    [InlineData("de-DE")]
+    public async Task AHigherVersionIsDownloadedAndExtractedAboveTheAppFolder(string culture)
     {
+        CultureInfo.CurrentCulture = new CultureInfo(culture);
         var installed = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "groceries-update.txt"));
         File.Delete(installed);
         await using var updates = await ServeUpdatesAsync(1.1m);
@@ -20,8 +24,8 @@ public class UpdaterTests(SignIn signIn) : IClassFixture<SignIn>
         _ = server.Services;
 
         await WaitUntil(() => File.Exists(installed) && new FileInfo(installed).Length > 0);
-        Assert.Equal("1.1", File.ReadAllText(installed));
-        Assert.True(File.Exists(Path.Combine("Updates", "Groceries.Server-1.1.zip")));
+        Assert.Equal(1.1m.ToString(), File.ReadAllText(installed));
+        Assert.True(File.Exists(Path.Combine("Updates", $"Groceries.Server-{1.1m}.zip")));
         File.Delete(installed);
     }
 
