@@ -18,8 +18,7 @@ public class ProductsService : CrudService<Product>
     {
         // Include loads each product's department in the same query, so callers get it without a
         // second lookup.
-        var p = await dc.Products.Include(o => o.Department).ToListAsync();
-        return p;
+        return await dc.Products.Include(o => o.Department).ToListAsync();
     }
     
     public override async Task<Product> CreateAsync(Product entity)
@@ -27,15 +26,13 @@ public class ProductsService : CrudService<Product>
         // The department check runs before the base save, so a missing department throws and
         // nothing is written.
         await EnsureDepartmentExistsAsync(entity.DepartmentId);
-        var result = await base.CreateAsync(entity);
-        return result;
+        return await base.CreateAsync(entity);
     }
     
     public override async Task<Product> UpdateAsync(Product entity)
     {
         await EnsureDepartmentExistsAsync(entity.DepartmentId);
-        var result = await base.UpdateAsync(entity);
-        return result;
+        return await base.UpdateAsync(entity);
     }
     
     private async Task EnsureDepartmentExistsAsync(string? departmentId)

@@ -8,12 +8,11 @@ public abstract class ProviderIdentityService
     {
         get
         {
-            var ci = GetBaseInfo();
+            var identity = GetBaseInfo();
             // The standard name-identifier claim wins; the "sub" claim is the fallback, and the
             // result is null when neither is present.
-            var p = ci?.FindFirst(ClaimTypes.NameIdentifier)?.Value
-                    ?? ci?.FindFirst("sub")?.Value;
-            return p;
+            return identity?.FindFirst(ClaimTypes.NameIdentifier)?.Value
+                   ?? identity?.FindFirst("sub")?.Value;
         }
     }
     
