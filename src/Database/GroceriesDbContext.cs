@@ -13,7 +13,7 @@ namespace Groceries.Server.Database;
 /// </summary>
 public class GroceriesDbContext : DbContext
 {
-	private readonly ProviderIdentityService _contextService;
+	private readonly ProviderIdentityService _identityService;
 	private readonly Microsoft.Extensions.Configuration.IConfiguration _configuration;
 	public DbSet<Department> Departments { get; set; }
 	public DbSet<Product> Products { get; set; }
@@ -22,9 +22,9 @@ public class GroceriesDbContext : DbContext
 	/// OnConfiguring, so the context cannot be built without a registered "DataBase" connection
 	/// string.
 	/// </summary>
-	public GroceriesDbContext(ProviderIdentityService contextService, Microsoft.Extensions.Configuration.IConfiguration configuration)
+	public GroceriesDbContext(ProviderIdentityService identityService, Microsoft.Extensions.Configuration.IConfiguration configuration)
 	{
-		_contextService = contextService;
+		_identityService = identityService;
 		_configuration = configuration;
 	}
 
@@ -285,8 +285,8 @@ public class GroceriesDbContext : DbContext
 				entry.Entity.UpdatedAt = now;
 				// The identifier may be null when no identity is set for the current scope; the
 				// row is still saved with a null author.
-				entry.Entity.UpdatedById = _contextService?.CurrentIdentifier;
-				entry.Entity.CreatedById = _contextService?.CurrentIdentifier;
+				entry.Entity.UpdatedById = _identityService?.CurrentIdentifier;
+				entry.Entity.CreatedById = _identityService?.CurrentIdentifier;
 			}
 			else if (entry.State == EntityState.Modified)
 			{
@@ -296,7 +296,7 @@ public class GroceriesDbContext : DbContext
 				entry.Property(x => x.CreatedAt).IsModified = false;
 				entry.Property(x => x.CreatedById).IsModified = false;
 				entry.Entity.UpdatedAt = now;
-				entry.Entity.UpdatedById = _contextService?.CurrentIdentifier;
+				entry.Entity.UpdatedById = _identityService?.CurrentIdentifier;
 			}
 		}
 	}
