@@ -38,6 +38,6 @@ public abstract class BaseEntity
     {
         // Builds a 20-character id from a 64-symbol alphabet; MaxLength(21) leaves one character
         // of room.
-        Id ??= Nanoid.Generate("_-0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ", 20);
+        Id ??= Nanoid.Generate(Nanoid.Alphabets.Default, 20);
     }
 }
